@@ -107,6 +107,42 @@ namespace DualImageView
       }
     }
 
+    private void DualImageViewControl_Paint(object sender, PaintEventArgs e)
+    {
+      if (Bmp1 == null)
+        return;
+      Graphics g = e.Graphics;
+      Bitmap left = Bmp1IsLeft ? Bmp1 : Bmp2,
+             right = Bmp1IsLeft ? Bmp2 : Bmp1;
+
+      // Both images are drawn into the whole of drawRect, each clipped to its side of the
+      // divider, so the two halves line up pixel for pixel.
+      DrawHalf(g, left, Rectangle.FromLTRB(drawRect.Left, drawRect.Top, pos.X, drawRect.Bottom));
+      DrawHalf(g, right, Rectangle.FromLTRB(pos.X, drawRect.Top, drawRect.Right, drawRect.Bottom));
+
+      if (ShowDivider)
+      {
+        int x = pos.X - DividerWidth / 2;
+        using (Brush face = new SolidBrush(DividerColor),
+                     light = new SolidBrush(ControlPaint.Light(DividerColor)),
+                     dark = new SolidBrush(ControlPaint.Dark(DividerColor)))
+        {
+          g.FillRectangle(face, x, drawRect.Top, DividerWidth, drawRect.Height);
+          g.FillRectangle(light, x, drawRect.Top, dividerEdgeWidth, drawRect.Height);
+          g.FillRectangle(dark, x + DividerWidth - dividerEdgeWidth, drawRect.Top, dividerEdgeWidth, drawRect.Height);
+        }
+      }
+    }
+
+    private void DrawHalf(Graphics g, Bitmap bmp, Rectangle clip)
+    {
+      if (bmp == null)
+        return;
+      g.SetClip(clip);
+      g.DrawImage(bmp, drawRect);
+      g.ResetClip();
+    }
+
     private void DualImageViewControl_Resize(object sender, System.EventArgs e)
     {
       if (Bmp1 != null)
