@@ -1032,7 +1032,7 @@ namespace ToonFXGUI
 			this.ADV_warpsharpstrength.Maximum = null;
 			this.ADV_warpsharpstrength.Minimum = null;
 			this.ADV_warpsharpstrength.Name = "ADV_warpsharpstrength";
-			this.ADV_warpsharpstrength.ParameterName = "WarpSharpStrnght";
+			this.ADV_warpsharpstrength.ParameterName = "WarpSharpStrength";
 			this.ADV_warpsharpstrength.PixelsPerUnit = ((ushort)(3));
 			this.ADV_warpsharpstrength.Size = new System.Drawing.Size(317, 46);
 			this.ADV_warpsharpstrength.TabIndex = 17;
