@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using ToonFXGUI;
 using ValueSlider;
 using Xunit;
@@ -36,11 +35,9 @@ namespace Tests
 			Directory.CreateDirectory(key);
 			File.WriteAllText(Path.Combine(key, "values.xml"), "<values><value name=\"\" type=\"string\">" + Folder + "</value></values>");
 			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
-			// Mono's file dialog hangs when the last folder it remembers is gone: a stale memory
-			// is dropped.
-			string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
-			if (File.Exists(config) && !XDocument.Load(config).Descendants("value").Where(v => (string)v.Attribute("name") == "LastFolder").All(v => Directory.Exists(v.Value)))
-				File.Delete(config);
+			// Mono's file dialog hangs when the last folder it remembers is gone, and can
+			// deadlock on the pictures there: it starts afresh.
+			File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
 		}
 	}
 

@@ -84,7 +84,12 @@ namespace Tests
 					if (!form.Modal || !form.Visible || seen.Contains(form))
 						continue;
 					// Mono's file dialog makes thumbnails of the pictures it lists on another
-					// thread, and closing it while that runs can deadlock: give it time first.
+					// thread, and closing it while that runs can deadlock: they are stopped, and
+					// the dialog is given time to let the thread go first.
+					FileDialog owner = Get<object>(form, "owner") as FileDialog;
+					object thumbnails = owner == null ? null : Get<object>(Get<object>(owner, "mwfFileView"), "thumbCreator");
+					if (thumbnails != null)
+						Set(thumbnails, "stopped", true);
 					if (!shown.ContainsKey(form))
 						shown[form] = DateTime.Now;
 					if (DateTime.Now - shown[form] < TimeSpan.FromMilliseconds(300))
@@ -95,9 +100,8 @@ namespace Tests
 					if (answer is string)
 					{
 						// Posted, so the dialogs that the click opens in turn are answered too.
-						FileDialog dialog = Get<FileDialog>(form, "owner");
-						Get<ComboBox>(dialog, "fileNameComboBox").Text = (string)answer;
-						form.BeginInvoke((Action)(() => Get<Button>(dialog, "openSaveButton").PerformClick()));
+						Get<ComboBox>(owner, "fileNameComboBox").Text = (string)answer;
+						form.BeginInvoke((Action)(() => Get<Button>(owner, "openSaveButton").PerformClick()));
 					}
 					else
 					{
