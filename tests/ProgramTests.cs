@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DualImageView;
 using ToonFXGUI;
 using ValueSlider;
 using Xunit;
@@ -289,6 +290,49 @@ namespace Tests
 				Assert.Equal(0, F<int>("bilatInterations"));
 				Assert.NotEqual(twoPasses, Shown("imageTarget"));
 			});
+
+			// Past a curve's last point, short of 1, the curve keeps that point's value.
+			object curve = Activator.CreateInstance(typeof(Form1).Assembly.GetType("ToonFXGUI.Lerper"));
+			Ui.Call(curve, "AddValue", 0f, 0f);
+			Ui.Call(curve, "AddValue", 10f, 0.5f);
+			Assert.Equal(10f, Ui.Call(curve, "GetValue", 0.75f));
+		}
+
+		[Fact]
+		public void DualView_LetterboxesEachDeliveredImage_AtTheViewsOwnSize()
+		{
+			Run(() =>
+			{
+				Form host = new Form();
+				DualImageViewControl view = new DualImageViewControl();
+				view.BackColor = Color.Magenta;
+				view.ShowDivider = false;
+				host.Controls.Add(view);
+				host.Show();
+				view.Size = new Size(400, 300);
+				Type type = typeof(Form1).Assembly.GetType("ToonFXGUI.AbstractorInterface");
+				object abstractor = Activator.CreateInstance(type);
+				Ui.Call(abstractor, "Init");
+				Ui.Call(abstractor, "SetTargetDual", view);
+				object showEdges = Enum.Parse(type.GetNestedType("Parameters"), "DoGShow");
+
+				// Loading sends the picture to Bmp2, and each parameter the rendered one to Bmp1.
+				Ui.Call(abstractor, "LoadImage", Picture(160, 120));
+				Ui.Call(abstractor, "SetParameter", showEdges, "True");
+				Assert.Equal(new Size(400, 300), view.Size);
+				using (Bitmap shot = Ui.Paint(view))
+					Assert.NotEqual(Color.Magenta.ToArgb(), shot.GetPixel(20, 150).ToArgb());
+
+				// A square picture in the same view is centred, 300 wide at X 50.
+				Ui.Call(abstractor, "LoadImage", Picture(100, 100));
+				Ui.Call(abstractor, "SetParameter", showEdges, "True");
+				Assert.Equal(new Size(100, 100), view.Bmp1.Size);
+				using (Bitmap shot = Ui.Paint(view))
+				{
+					Assert.Equal(Color.Magenta.ToArgb(), shot.GetPixel(20, 150).ToArgb());
+					Assert.NotEqual(Color.Magenta.ToArgb(), shot.GetPixel(60, 150).ToArgb());
+				}
+			});
 		}
 
 		[Fact]
@@ -351,7 +395,7 @@ namespace Tests
 				Ui.Call(form, "finalClassic_Click", form, EventArgs.Empty);
 				SaveWindow window = F<SaveWindow>("saveWindow");
 				Assert.True(window.Visible);
-				Assert.Same(F<PictureBox>("finalClassic").Image, Ui.Get<PictureBox>(window, "picture").Image);
+				Assert.Equal(Shown("finalClassic"), Ui.Pixels(Ui.Get<PictureBox>(window, "picture").Image));
 
 				string png = Path.Combine(folder, "classic.png");
 				Assert.Equal(new[] { "Save As" }, Ui.Answering(() => Ui.Get<Button>(window, "saveButton").PerformClick(), png));
@@ -368,7 +412,7 @@ namespace Tests
 				// A closed window is made anew for the next click.
 				window.Close();
 				Ui.Call(form, "finalColors_Click", form, EventArgs.Empty);
-				Assert.Same(F<PictureBox>("finalColors").Image, Ui.Get<PictureBox>(F<SaveWindow>("saveWindow"), "picture").Image);
+				Assert.Equal(Shown("finalColors"), Ui.Pixels(Ui.Get<PictureBox>(F<SaveWindow>("saveWindow"), "picture").Image));
 			});
 		}
 

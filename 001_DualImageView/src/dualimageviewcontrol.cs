@@ -191,6 +191,8 @@ namespace DualImageView
       set
       {
         bmp1 = value;
+        // The letterbox follows Bmp1's aspect, so it is worked out again for the new image.
+        DualImageViewControl_Resize(this, EventArgs.Empty);
       }
     }
 

@@ -187,7 +187,9 @@ namespace ToonFXGUI
                         dualImageTarget.Bmp2 = new Bitmap((int)width, (int)height, format);
                     else
                         dualImageTarget.Bmp1 = new Bitmap((int)width, (int)height, format);
-
+                    // The replaced bitmap is no longer shown, so its memory is released.
+                    if (bitmap != null)
+                        bitmap.Dispose();
 
                     bitmap = (source == 1 ? dualImageTarget.Bmp2 : dualImageTarget.Bmp1);
                 }
@@ -199,7 +201,8 @@ namespace ToonFXGUI
                 if (bitmap == null || bitmap.Height != height || bitmap.Width != width || bitmap.PixelFormat != format)
                 {
                     imageTarget.Image = new Bitmap((int)width, (int)height, format);
-
+                    if (bitmap != null)
+                        bitmap.Dispose();
                     bitmap = (Bitmap)imageTarget.Image;
                 }
             }
@@ -221,7 +224,6 @@ namespace ToonFXGUI
             if (dualImage)
             {
                 dualImageTarget.Invalidate();
-                dualImageTarget.Size = new Size(200, 300);
             }
             else
             {

@@ -34,10 +34,10 @@ namespace ToonFXGUI
             }
 
 
-            int indexStart = 0, indexEnd = 0;
+            int indexStart = 0, indexEnd = dataPoints.Count - 1;
             int i;
             // indexStart ends at the last point at or below percent, and indexEnd at the first
-            // point at or above it.
+            // point at or above it, or at the last point when none is.
             for (i = 0; i < dataPoints.Count; i++)
             {
                 if (dataPointPercents[i] <= percent)

@@ -35,9 +35,16 @@ namespace ToonFXGUI
 			Text = "Final Image";
 		}
 
+		/// <summary>
+		/// Shows a copy, since the preview's own bitmap is disposed when a picture of another size
+		/// replaces it.
+		/// </summary>
 		public void setImage(Image image)
 		{
-			picture.Image = image;
+			Image shown = picture.Image;
+			picture.Image = new Bitmap(image);
+			if (shown != null)
+				shown.Dispose();
 		}
 
 		private void saveButton_Click(object sender, EventArgs e)
