@@ -38,6 +38,10 @@ namespace Tests
 			slider.Minimum = null;
 			slider.Value = -1000;
 			Assert.Equal(-1000, slider.Value);
+
+			// A range wholly above the old maximum is taken, and pulls the value up into it.
+			slider.SetMinMax(20, 30);
+			Assert.Equal(20, slider.Value);
 		}
 
 		[Fact]
@@ -195,6 +199,11 @@ namespace Tests
 			// Positions run 0 to Steps, so 2.6 lands on the lower step, 2.5.
 			Assert.Equal(3, Ui.Get<TrackBar>(slider, "trackBar1").Value);
 			Assert.Equal(2.5f, events[events.Count - 1].GetValue());
+
+			// More steps move the track to where the value lies on the finer scale.
+			slider.Steps = 8;
+			Assert.Equal(6, Ui.Get<TrackBar>(slider, "trackBar1").Value);
+			Assert.Equal(2.5f, slider.Value);
 		}
 
 		[Fact]

@@ -175,6 +175,12 @@ namespace ValueSlider
 			{
 				throw new Exception("It must be that min<max!");
 			}
+			// A range wholly above the current maximum needs the new maximum first, or the
+			// Minimum setter refuses min.
+			if (this.maximum != null && min > (double)this.maximum)
+			{
+				Maximum = max;
+			}
 			Minimum = min;
 			Maximum = max;
 		}
@@ -256,8 +262,9 @@ namespace ValueSlider
 				this.scale = Math.Pow(10d, value);
 				this.position = (short)((long)Math.Floor(this.value / this.scale) % 100L);
 				UpdateContextMenu();
-				// NumericUpDown raises ValueChanged only when the value actually differs. That is
-				// why the handler's call back into ScaleExponent stops after one round.
+				// NumericUpDown raises ValueChanged only when the value actually differs, and the
+				// handler calls back into ScaleExponent only for an exponent not yet set here, so
+				// ExponentChange is raised once.
 				this.upDown.Value = value;
 				OnExponentChange(EventArgs.Empty);
 				this.Invalidate();
@@ -365,6 +372,9 @@ namespace ValueSlider
 				try
 				{
 					this.DisposeComponents();
+					// The menu disposes its items, and so the hosted panel with the up-down control.
+					this.exponentMenu.Dispose();
+					this.scaleFont.Dispose();
 				}
 				finally
 				{
@@ -634,7 +644,10 @@ namespace ValueSlider
 		{
 			NumericUpDown u = this.upDown;
 			decimal choice = u.Value;
-			this.ScaleExponent = (short)choice;
+			if ((int)choice != this.scaleExponent)
+			{
+				this.ScaleExponent = (short)choice;
+			}
 			UpdateContextMenu();
 			this.exponentMenu.Invalidate();
 		}

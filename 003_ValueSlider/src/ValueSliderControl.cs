@@ -130,6 +130,9 @@ namespace ValueSlider
         this.steps = value;
         // Track positions run from 0 to Steps, so Steps + 1 positions in all.
         this.trackBar1.Maximum = value;
+        // The value is put back on the new scale, once the constructor has set a range.
+        if ((double) this.maxi > (double) this.mini)
+          this.Value = this.myValue;
       }
     }
 
