@@ -84,8 +84,7 @@ namespace DualImageView
           // Only horizontal distance matters: hovering within dragRadius pixels of the divider's
           // X, at any height, arms dragging. With dragRadius 10, a pointer at X 195 to 205 arms a
           // divider at X 200.
-          byte withinX = (dx*dx <= (dragRadius*dragRadius)) ? (byte)1 : (byte)0;
-          CenterDraggable = withinX != 0;
+          CenterDraggable = dx*dx <= dragRadius*dragRadius;
         }
         else if (e.Button == System.Windows.Forms.MouseButtons.Left)
         {
@@ -154,16 +153,14 @@ namespace DualImageView
         float imageAspect = Bmp1.Width / (float)Bmp1.Height,
               controlAspect = Width / (float)Height;
 
-        // Image wider relative to its height than the control is narrower: the height is kept and
-        // the width is scaled down, then centred. For example, a 400x300 control with a 100x100
-        // image gives width 300 at X 50.
+        // Image narrower than the control: the height is kept and the width is scaled down, then
+        // centred. For example, a 400x300 control with a 100x100 image gives width 300 at X 50.
         if (imageAspect < controlAspect)
         {
-          int wid = drawRect.Width,
-              hitemp = (int)Math.Round(drawRect.Height * imageAspect);
+          int newWidth = (int)Math.Round(drawRect.Height * imageAspect);
 
-          drawRect.X = (wid - hitemp) / 2;
-          drawRect.Width = hitemp;
+          drawRect.X = (drawRect.Width - newWidth) / 2;
+          drawRect.Width = newWidth;
           // Keeps the divider inside the new drawing area after the width shrinks.
           pos.X = Math.Min(Math.Max(drawRect.Left, pos.X), drawRect.Right);
         }
@@ -171,11 +168,10 @@ namespace DualImageView
         {
           // This branch keeps the width and centres the image vertically; the divider's X is not
           // clamped here.
-          int ht = Height,
-              witemp = (int)Math.Round(Width / imageAspect);
+          int newHeight = (int)Math.Round(Width / imageAspect);
 
-          drawRect.Y = (ht - witemp) / 2;
-          drawRect.Height = witemp;
+          drawRect.Y = (Height - newHeight) / 2;
+          drawRect.Height = newHeight;
         }
         Invalidate();
       }
@@ -234,7 +230,7 @@ namespace DualImageView
       set
       {
         // Values beyond the image width are clamped to its right edge.
-        pos.X = drawRect.Left + Math.Min((int)value, drawRect.Width);
+        pos.X = drawRect.Left + Math.Min(value, drawRect.Width);
         Invalidate();
       }
     }
@@ -318,7 +314,6 @@ namespace DualImageView
     private Container components = null;
     private bool centerDraggable;
 
-    private float diagonal;
     private Point pos,
                   mousePos;
     private Rectangle drawRect;
