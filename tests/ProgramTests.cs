@@ -287,7 +287,7 @@ namespace Tests
 				Assert.Equal(twoPasses, Shown("imageTarget"));
 				Click("resetSmoothing");
 				Assert.False(F<Button>("lessSmoothingButton").Enabled);
-				Assert.Equal(0, F<int>("bilatInterations"));
+				Assert.Equal(0, F<int>("bilatIterations"));
 				Assert.NotEqual(twoPasses, Shown("imageTarget"));
 			});
 
@@ -434,7 +434,7 @@ namespace Tests
 				Assert.Equal(40, F<TrackBar>("colorSharpness").Value);
 				Assert.Equal("2", Sent("DoGSigma"));
 				Assert.Equal("9", Sent("QuantLevels"));
-				Assert.Equal(1, F<int>("bilatInterations"));
+				Assert.Equal(1, F<int>("bilatIterations"));
 				Assert.Equal(loaded, Shown("imageTarget"));
 			});
 		}
@@ -447,7 +447,7 @@ namespace Tests
 				Load(Picture(160, 120));
 				byte[] saved = Shown("imageTarget");
 				string xml = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".xml");
-				Assert.Equal(new[] { "Save As" }, Menu("savaParametersToolStripMenuItem", xml));
+				Assert.Equal(new[] { "Save As" }, Menu("saveParametersToolStripMenuItem", xml));
 				Assert.Contains("name=\"DoGSigma\" value=\"2\"", File.ReadAllText(xml));
 
 				Scroll("DoGSigmaSlider", 50);

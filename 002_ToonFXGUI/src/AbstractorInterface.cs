@@ -87,9 +87,8 @@ namespace ToonFXGUI
         {
             try
             {
-                IntPtr userData = IntPtr.Zero;
                 displayCallback = new DisplayCallback(SetBitmap);
-                aknSetCopyOutFn(displayCallback, userData);
+                aknSetCopyOutFn(displayCallback, IntPtr.Zero);
             }
             catch (Exception e)
             {
@@ -174,7 +173,7 @@ namespace ToonFXGUI
 
             if (dualImage)
             {
-                // Find the descination bitmap, and see if it is the same size as the image we
+                // Find the destination bitmap, and see if it is the same size as the image we
                 // want to display, if not, we need to make a new one
 
                 bitmap = (source == 1 ? dualImageTarget.Bmp2 : dualImageTarget.Bmp1);

@@ -78,7 +78,7 @@ namespace ToonFXGUI
 			this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.processVideoBetaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.loadParametersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.savaParametersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveParametersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.advancedModeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -713,7 +713,7 @@ namespace ToonFXGUI
             this.loadToolStripMenuItem,
             this.processVideoBetaToolStripMenuItem,
             this.loadParametersToolStripMenuItem,
-            this.savaParametersToolStripMenuItem,
+            this.saveParametersToolStripMenuItem,
             this.quitToolStripMenuItem});
 			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
 			this.fileToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
@@ -740,12 +740,12 @@ namespace ToonFXGUI
 			this.loadParametersToolStripMenuItem.Text = "Load Parameters";
 			this.loadParametersToolStripMenuItem.Click += new System.EventHandler(this.loadParametersToolStripMenuItem_Click);
 			// 
-			// savaParametersToolStripMenuItem
+			// saveParametersToolStripMenuItem
 			// 
-			this.savaParametersToolStripMenuItem.Name = "savaParametersToolStripMenuItem";
-			this.savaParametersToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
-			this.savaParametersToolStripMenuItem.Text = "Save Parameters";
-			this.savaParametersToolStripMenuItem.Click += new System.EventHandler(this.savaParametersToolStripMenuItem_Click);
+			this.saveParametersToolStripMenuItem.Name = "saveParametersToolStripMenuItem";
+			this.saveParametersToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
+			this.saveParametersToolStripMenuItem.Text = "Save Parameters";
+			this.saveParametersToolStripMenuItem.Click += new System.EventHandler(this.saveParametersToolStripMenuItem_Click);
 			// 
 			// quitToolStripMenuItem
 			// 
@@ -1037,7 +1037,7 @@ namespace ToonFXGUI
 			this.ADV_warpsharpstrength.Size = new System.Drawing.Size(317, 46);
 			this.ADV_warpsharpstrength.TabIndex = 17;
 			this.ADV_warpsharpstrength.Value = 0D;
-			this.ADV_warpsharpstrength.Change += new System.EventHandler(this.ADV_warpsharpstrenght_Change);
+			this.ADV_warpsharpstrength.Change += new System.EventHandler(this.ADV_warpsharpstrength_Change);
 			// 
 			// ADV_warpsharpblur
 			// 

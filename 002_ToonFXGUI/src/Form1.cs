@@ -89,7 +89,7 @@ namespace ToonFXGUI
 		private PictureBox img_example_edgeSenLow;
 		private PictureBox img_example_colorHigh;
 		private PictureBox img_example_colorLow;
-		private ToolStripMenuItem savaParametersToolStripMenuItem;
+		private ToolStripMenuItem saveParametersToolStripMenuItem;
 		private SaveFileDialog saveParametersDialog;
 		private Button resetSmoothing;
 		private Label label1;
@@ -132,7 +132,7 @@ namespace ToonFXGUI
 		/// <summary>
 		/// Number of smoothing passes, kept between 0 and 9 by the smoothing buttons.
 		/// </summary>
-		private int bilatInterations = 1;
+		private int bilatIterations = 1;
 		private int quantLevels = 9;
 		private perfWarning perfWarningWindow;
 		private loadingScreen loadingWindow;
@@ -415,11 +415,11 @@ namespace ToonFXGUI
 			abstractor.SetParameter(AbstractorInterface.Parameters.QuantMin, "" + (int)quantMin.GetValue(percent));
 			abstractor.SetParameter(AbstractorInterface.Parameters.QuantRange, "" + (int)quantRange.GetValue(percent));
 			abstractor.SetParameter(AbstractorInterface.Parameters.QuantActive, "" + true);
-			bilatInterations = 1;
+			bilatIterations = 1;
 			// Smoothing is rebuilt from zero: one reset, then one iterate per pass. The loop count
 			// is therefore the total number of passes.
 			abstractor.SetParameter(AbstractorInterface.Parameters.BilatReset, "" + 1);
-			for (int i = 0; i < bilatInterations; i++)
+			for (int i = 0; i < bilatIterations; i++)
 			{
 				abstractor.SetParameter(AbstractorInterface.Parameters.BilatIterate, "" + 1);
 			}
@@ -433,7 +433,7 @@ namespace ToonFXGUI
 
 		private void DoGSigmaSlider_Scroll(object sender, EventArgs e)
 		{
-			abstractor.SetParameter(AbstractorInterface.Parameters.DoGSigma, (((float)DoGSigmaSlider.Value / 10.0f)).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
+			abstractor.SetParameter(AbstractorInterface.Parameters.DoGSigma, (DoGSigmaSlider.Value / 10.0f).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
 		}
 
 		private void edgeSensitivity_Scroll(object sender, EventArgs e)
@@ -441,8 +441,8 @@ namespace ToonFXGUI
 			// The 0 to 100 slider becomes a 0 to 1 fraction for the tables; 50 gives 0.5.
 			float percent = edgeSensitivity.Value / 100.0f;
 			debug.DebugOutput("edge sensitivity:" + edgeSensitivityScaleLerp.GetValue(percent) + " " + edgeSensitivitySoftnessLerp.GetValue(percent).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
-			abstractor.SetParameter(AbstractorInterface.Parameters.DoGScaleSurround, "" + edgeSensitivityScaleLerp.GetValue(percent).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
-			abstractor.SetParameter(AbstractorInterface.Parameters.DoGSoftness, "" + edgeSensitivitySoftnessLerp.GetValue(percent).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
+			abstractor.SetParameter(AbstractorInterface.Parameters.DoGScaleSurround, edgeSensitivityScaleLerp.GetValue(percent).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
+			abstractor.SetParameter(AbstractorInterface.Parameters.DoGSoftness, edgeSensitivitySoftnessLerp.GetValue(percent).ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
 		}
 
 		private void colorSharpness_Scroll(object sender, EventArgs e)
@@ -663,7 +663,7 @@ namespace ToonFXGUI
 		{
 			string filename, workingDirectory;
 			try
-			{                   //Find patch in registry
+			{                   //Find path in registry
 				string reg_entry_string = "Software\\ToonFX";
 				RegistryKey software_registry_key = Registry.LocalMachine.OpenSubKey(reg_entry_string);
 				string software_folder_path = software_registry_key.GetValue("").ToString();
@@ -706,14 +706,14 @@ namespace ToonFXGUI
 				startInfo.UseShellExecute = false;
 				startInfo.WorkingDirectory = workingDirectory;
 
-				//Avoid fragments of fragmnets
+				//Avoid fragments of fragments
 				startInfo.EnvironmentVariables.Remove("FRAGMENT_SOURCES");
 
 				startInfo.Arguments = arguments;
 				try
 				{
 					// The process is started and not waited for, so the form carries on at once.
-					Process proc = Process.Start(startInfo);
+					Process.Start(startInfo);
 				}
 				catch (Exception exception)
 				{
@@ -750,13 +750,13 @@ namespace ToonFXGUI
 			// the remaining passes. The buttons are disabled at the ends, which keeps the count
 			// between 0 and 9.
 			moreSmoothingButton.Enabled = true;
-			bilatInterations--;
-			if (bilatInterations == 0)
+			bilatIterations--;
+			if (bilatIterations == 0)
 			{
 				lessSmoothingButton.Enabled = false;
 			}
 			abstractor.SetParameter(AbstractorInterface.Parameters.BilatReset, "" + 1);
-			for (int i = 0; i < bilatInterations; i++)
+			for (int i = 0; i < bilatIterations; i++)
 			{
 				abstractor.SetParameter(AbstractorInterface.Parameters.BilatIterate, "" + 1);
 			}
@@ -765,8 +765,8 @@ namespace ToonFXGUI
 		private void moreSmoothingButton_Click(object sender, EventArgs e)
 		{
 			lessSmoothingButton.Enabled = true;
-			bilatInterations++;
-			if (bilatInterations == 9)
+			bilatIterations++;
+			if (bilatIterations == 9)
 			{
 				moreSmoothingButton.Enabled = false;
 			}
@@ -781,7 +781,7 @@ namespace ToonFXGUI
 			loadParametersDialog1.ShowDialog();
 		}
 
-		private void savaParametersToolStripMenuItem_Click(object sender, EventArgs e)
+		private void saveParametersToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			saveParametersDialog.ShowDialog();
 		}
@@ -794,8 +794,8 @@ namespace ToonFXGUI
 		{
 			moreSmoothingButton.Enabled = true;
 			// Zero passes means a reset with no iterate.
-			bilatInterations = 0;
-			if (bilatInterations == 0)
+			bilatIterations = 0;
+			if (bilatIterations == 0)
 			{
 				lessSmoothingButton.Enabled = false;
 			}
@@ -840,8 +840,8 @@ namespace ToonFXGUI
 			int help_id = (int)help_topic;
 			if (AdvancedMode)
 			{
-				// 2006 is IDH_PHOTO_EXPERT, so in advanced mode every tab opens the same topic.
-				help_id = 2006;
+				// In advanced mode every tab opens the same topic.
+				help_id = (int)HelpTopicIds.IDH_PHOTO_EXPERT;
 			}
 			Help.ShowHelp(this, helpProvider.HelpNamespace, HelpNavigator.TopicId, help_id.ToString());
 		}
@@ -910,10 +910,10 @@ namespace ToonFXGUI
 
 		private void SetSliderValue(ParameterSlider slider, AbstractorInterface.Parameters paramName)
 		{
-			string temp = abstractor.GetLastParameterValue(paramName);
+			string lastValue = abstractor.GetLastParameterValue(paramName);
 			// A null value leaves the slider unchanged. Values are written with the invariant
 			// culture and are parsed the same way here.
-			slider.Value = temp == null ? slider.Value : double.Parse(temp, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
+			slider.Value = lastValue == null ? slider.Value : double.Parse(lastValue, System.Globalization.CultureInfo.InvariantCulture.NumberFormat);
 		}
 
 		private void ShowNormalMode()
@@ -992,7 +992,7 @@ namespace ToonFXGUI
 			abstractor.SetParameter(AbstractorInterface.Parameters.WarpSharpBlur, ADV_warpsharpblur.Value.ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
 		}
 
-		private void ADV_warpsharpstrenght_Change(object sender, EventArgs e)
+		private void ADV_warpsharpstrength_Change(object sender, EventArgs e)
 		{
 			abstractor.SetParameter(AbstractorInterface.Parameters.WarpSharpStrength, ADV_warpsharpstrength.Value.ToString(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
 		}
@@ -1006,11 +1006,11 @@ namespace ToonFXGUI
 			tabControl1.Width = this.Width - tabControl1.Location.X - kStandardSpacing;
 			tabControl1.Height = this.Height - tabControl1.Location.Y - kStandardSpacing * 2;
 
-			int preferdSpacing = 15;
+			int preferredSpacing = 15;
 			// 358 is the example panel width, plus a 75 gap. With the image at x 20, a width of
 			// 819 gives 819 - 433 - 35 = 351. The height stops 5 above the smoothing buttons: 403
 			// - 25 = 378.
-			imageTarget.Width = this.Width - (edgeSensitivityExamplePanel.Width + 75) - (preferdSpacing + imageTarget.Location.X);
+			imageTarget.Width = this.Width - (edgeSensitivityExamplePanel.Width + 75) - (preferredSpacing + imageTarget.Location.X);
 			int minSpacing = 5;
 			imageTarget.Height = lessSmoothingButton.Location.Y - (minSpacing + imageTarget.Location.Y);
 		}
