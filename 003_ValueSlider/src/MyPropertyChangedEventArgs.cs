@@ -1,11 +1,3 @@
-#pragma warning disable 28251
-
-#pragma warning disable 108
-
-#pragma warning disable 114
-
-#pragma warning disable 1591
-
 namespace ValueSlider
 {
   using System;
@@ -19,10 +11,10 @@ namespace ValueSlider
 
     protected string propertyName;
 
-    public MyPropertyChangedEventArgs(string str, float v)
+    public MyPropertyChangedEventArgs(string propertyName, float value)
     {
-      this.propertyName = str;
-      this.val = v;
+      this.propertyName = propertyName;
+      this.val = value;
     }
 
     public override string ToString() => this.propertyName;

@@ -1,11 +1,3 @@
-#pragma warning disable 28251
-
-#pragma warning disable 108
-
-#pragma warning disable 114
-
-#pragma warning disable 1591
-
 namespace ValueSlider
 {
   using System;
@@ -13,7 +5,6 @@ namespace ValueSlider
   using System.Drawing;
   using System.Globalization;
   using System.Runtime.CompilerServices;
-  using System.Runtime.InteropServices;
   using System.Windows.Forms;
 
   public class ParameterSlider : UserControl
@@ -48,7 +39,7 @@ namespace ValueSlider
 
     public ParameterSlider()
     {
-      var flag = false;
+      var constructed = false;
       try
       {
         this.InitializeComponent();
@@ -59,22 +50,21 @@ namespace ValueSlider
         // Stores the initial text as the fallback used when later input fails to parse.
         this.ValidateTextEntry();
         this.AutomaticExponent = true;
-        flag = true;
+        constructed = true;
       }
       finally
       {
         // If construction throws, the partly built control is disposed rather than leaked.
-        if (!flag)
+        if (!constructed)
           base.Dispose(true);
       }
     }
 
     private void DisposeComponents()
     {
-      var disposable = this.components;
-      if (disposable == null)
+      if (this.components == null)
         return;
-      disposable.Dispose();
+      this.components.Dispose();
     }
 
     [Bindable(true)]
@@ -101,7 +91,7 @@ namespace ValueSlider
           return;
         // One decade finer than the last significant digit, so 1.5 gives exponent -2 and dragging
         // adjusts the next digit down.
-        this.precisionSlider1.ScaleExponent = (int) this.GetLeastSignificantDigit(value.ToString(), NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) - 1;
+        this.precisionSlider1.ScaleExponent = this.GetLeastSignificantDigit(value.ToString(), NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) - 1;
       }
     }
 
@@ -132,7 +122,7 @@ namespace ValueSlider
     public short Exponent
     {
       get => (short) this.precisionSlider1.ScaleExponent;
-      set => this.precisionSlider1.ScaleExponent = (int) value;
+      set => this.precisionSlider1.ScaleExponent = value;
     }
 
     [Bindable(true)]
@@ -161,8 +151,8 @@ namespace ValueSlider
     [Description("If true, set Exponent automatically to least significant digit.")]
     public bool AutomaticExponent
     {
-      [return: MarshalAs(UnmanagedType.U1)] get => this.automaticExponent;
-      [param: MarshalAs(UnmanagedType.U1)] set => this.automaticExponent = value;
+      get => this.automaticExponent;
+      set => this.automaticExponent = value;
     }
 
     private void InitializeComponent()
@@ -276,42 +266,42 @@ namespace ValueSlider
       // handler and sets the flag.
       if (this.haveAllowedKey)
         return;
-      // Bit 1 of Module1.bi marks Module1.bh as filled from the current culture; if the lookup
-      // throws, the bit is cleared so the next key press retries.
-      if ((Module1.bi & 1U) == 0U)
+      // Bit 1 of SeparatorsRead marks DecimalSeparator as filled from the current culture; if the
+      // lookup throws, the bit is cleared so the next key press retries.
+      if ((TextEntryState.SeparatorsRead & 1U) == 0U)
       {
-        Module1.bi |= 1U;
-        var flag = false;
+        TextEntryState.SeparatorsRead |= 1U;
+        var read = false;
         try
         {
-          Module1.bh = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
-          flag = true;
+          TextEntryState.DecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
+          read = true;
         }
         finally
         {
-          if (!flag)
-            Module1.bi &= 4294967294U;
+          if (!read)
+            TextEntryState.SeparatorsRead &= ~1U;
         }
       }
-      // Bit 2 plays the same role for Module1.bg, the group separator.
-      if ((Module1.bi & 2U) == 0U)
+      // Bit 2 plays the same role for GroupSeparator.
+      if ((TextEntryState.SeparatorsRead & 2U) == 0U)
       {
-        Module1.bi |= 2U;
-        var flag = false;
+        TextEntryState.SeparatorsRead |= 2U;
+        var read = false;
         try
         {
-          Module1.bg = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator[0];
-          flag = true;
+          TextEntryState.GroupSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator[0];
+          read = true;
         }
         finally
         {
-          if (!flag)
-            Module1.bi &= 4294967293U;
+          if (!read)
+            TextEntryState.SeparatorsRead &= ~2U;
         }
       }
       // Digits, the culture's decimal and group separators, an exponent letter and a minus sign
       // pass through; every other character is swallowed by setting Handled.
-      if (e.KeyChar >= 48U && e.KeyChar <= 57U || e.KeyChar == Module1.bh || e.KeyChar == Module1.bg || e.KeyChar == 'e' || e.KeyChar == 'E' || e.KeyChar == '-')
+      if (e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == TextEntryState.DecimalSeparator || e.KeyChar == TextEntryState.GroupSeparator || e.KeyChar == 'e' || e.KeyChar == 'E' || e.KeyChar == '-')
         return;
       e.Handled = true;
     }
@@ -342,49 +332,49 @@ namespace ValueSlider
     /// </summary>
     private short GetLeastSignificantDigit(string s, string sep)
     {
-      var array = s.Split(new[]
+      var parts = s.Split(new[]
       {
         'e',
         'E'
       }, StringSplitOptions.RemoveEmptyEntries);
-      var str1 = array[0];
-      var num1 = (short) str1.LastIndexOf(sep);
-      short num3;
-      if (num1 != -1)
+      var mantissa = parts[0];
+      var separatorIndex = (short) mantissa.LastIndexOf(sep);
+      short power;
+      if (separatorIndex != -1)
       {
-        var num2 = (short) (str1.Length - 1);
-        if (num2 >= 0)
+        var digitIndex = (short) (mantissa.Length - 1);
+        if (digitIndex >= 0)
         {
-          while (str1[num2] == '0')
+          while (mantissa[digitIndex] == '0')
           {
-            num2 = (short) (num2 - 1);
-            if (num2 < 0)
+            digitIndex = (short) (digitIndex - 1);
+            if (digitIndex < 0)
               break;
           }
         }
         // Separator index minus index of the last nonzero digit; for "12.340" that is 2 - 4 = -2.
-        num3 = (short) (num1 - num2);
+        power = (short) (separatorIndex - digitIndex);
       }
       else
       {
         // With no separator, each trailing zero raises the power by one.
-        var num2 = (short) (str1.Length - 1);
-        num3 = 0;
-        if (num2 >= 0)
+        var digitIndex = (short) (mantissa.Length - 1);
+        power = 0;
+        if (digitIndex >= 0)
         {
-          while (str1[num2] == '0')
+          while (mantissa[digitIndex] == '0')
           {
-            num2 = (short) (num2 - 1);
-            num3 = (short) (num3 + 1);
-            if (num2 < 0)
+            digitIndex = (short) (digitIndex - 1);
+            power = (short) (power + 1);
+            if (digitIndex < 0)
               break;
           }
         }
       }
       // The exponent part is added as is; a value outside short range throws from short.Parse.
-      if (array.Length > 1)
-        num3 = (short) (short.Parse(array[1]) + (int) num3);
-      return num3;
+      if (parts.Length > 1)
+        power = (short) (short.Parse(parts[1]) + power);
+      return power;
     }
 
     /// <summary>
@@ -393,23 +383,23 @@ namespace ValueSlider
     /// </summary>
     private void ValidateTextEntry()
     {
-      Module1.bf++;
-      var str1 = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-      var str2 = valueText.Text;
+      TextEntryState.CommitCount++;
+      var decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+      var text = valueText.Text;
       // A trailing separator such as "3." becomes "3.0" so the scale lands on the first decimal
       // place.
-      if (str2.EndsWith(str1))
-        str2 += "0";
-      double num;
-      if (double.TryParse(str2, out num))
+      if (text.EndsWith(decimalSeparator))
+        text += "0";
+      double value;
+      if (double.TryParse(text, out value))
       {
-        lastValidValueString = str2;
-        precisionSlider1.Value = num;
+        lastValidValueString = text;
+        precisionSlider1.Value = value;
         if (!AutomaticExponent)
           return;
         // Unlike the Value setter, no -1 is applied here, so typed "1.5" gives exponent -1 while
         // setting Value to 1.5 gives -2.
-        precisionSlider1.ScaleExponent = (int) GetLeastSignificantDigit(str2, str1);
+        precisionSlider1.ScaleExponent = GetLeastSignificantDigit(text, decimalSeparator);
       }
       else
       {
@@ -429,12 +419,12 @@ namespace ValueSlider
     }
 
     [SpecialName]
-    protected void raise_Change(object value0, EventArgs value1)
+    protected void raise_Change(object sender, EventArgs e)
     {
       var eventHandler = this.changeHandler;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, e);
     }
 
     [Description("Event is raised after the slider has been dragged to a new position.")]
@@ -447,20 +437,20 @@ namespace ValueSlider
     }
 
     [SpecialName]
-    protected void raise_PostDragChange(object value0, EventArgs value1)
+    protected void raise_PostDragChange(object sender, EventArgs e)
     {
       var eventHandler = this.postDragChangeHandler;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, e);
     }
 
     protected virtual void OnChange(EventArgs e) => this.raise_Change(this, e);
 
-    public void SetToolTip(ToolTip toolTip, string str)
+    public void SetToolTip(ToolTip toolTip, string text)
     {
-      toolTip.SetToolTip(this.valueLabel, str);
-      toolTip.SetToolTip(this.precisionSlider1, str);
+      toolTip.SetToolTip(this.valueLabel, text);
+      toolTip.SetToolTip(this.precisionSlider1, text);
     }
 
     /// <summary>
@@ -483,9 +473,9 @@ namespace ValueSlider
     /// Owned components are released only on explicit disposal; the base dispose runs even if that
     /// throws.
     /// </summary>
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+    protected override void Dispose(bool disposing)
     {
-      if (!e)
+      if (!disposing)
       {
         base.Dispose(false);
       }

@@ -32,8 +32,7 @@ namespace ValueSlider
 			this.exponentMenu.Items.Clear();
 			// Items run from exponent +3 down to -3, with the 10^ up-down host at index 3.
 			// UpdateContextMenu and ExponentMenu_ItemClicked depend on this order.
-			const int displayRange = 3;
-			for (int i = displayRange; i >= -displayRange; i--)
+			for (int i = ExponentRange; i >= -ExponentRange; i--)
 			{
 				if (i != 0)
 				{
@@ -469,15 +468,15 @@ namespace ValueSlider
 			// Number of ticks across the width. For example, 379 / 3 gives 126.
 			short totalUnits = (short)(capWidth / sPPU);
 			ushort centerMarkerLocation = (ushort)(capWidth >> 1);
-			ushort halfSpacePx;
+			ushort halfSpaceTicks;
 
 			// Measure "00" to decide which tic labels fit
 			bool showNextTics;
 			bool numberSpaceOkay;   // add "10" style values when true
 			SizeF szLargestNumeral = renderer.MeasureString("00", this.scaleFont);
 			float numWidth = szLargestNumeral.Width;
-			// Number of ticks left of the center, so tick halfSpacePx lands on position.
-			halfSpacePx = (ushort)(centerMarkerLocation / sPPU);
+			// Number of ticks left of the center, so tick halfSpaceTicks lands on position.
+			halfSpaceTicks = (ushort)(centerMarkerLocation / sPPU);
 			// Minor ticks get labels only when the tick spacing is wider than a two-digit numeral.
 			numberSpaceOkay = (sPPU > numWidth);
 			// Every major tick (every 5) is labelled when five spacings fit a numeral. Otherwise
@@ -486,7 +485,7 @@ namespace ValueSlider
 			for(short p = 0; p <= totalUnits; p++)
 			{
 				// Scale index of this tick relative to the value's position at the center.
-				short scalePos = (short)(this.position + (p - halfSpacePx));
+				short scalePos = (short)(this.position + (p - halfSpaceTicks));
 				ushort x = (ushort)(this.pixelsPerUnit * p);
 				if((scalePos % 5) != 0)
 				{
@@ -513,10 +512,10 @@ namespace ValueSlider
 			renderer.DrawLine(centerMarker, centerMarkerOffset, 0, centerMarkerOffset, capHeight);
 
 			// dispose of temporary GDI objects
-			if(ticMajor != null) ((IDisposable)ticMajor).Dispose();
-			if(ticMinor != null) ((IDisposable)ticMinor).Dispose();
-			if(centerMarker != null) ((IDisposable)centerMarker).Dispose();
-			if(scaleFontBrush != null) ((IDisposable)scaleFontBrush).Dispose();
+			if(ticMajor != null) ticMajor.Dispose();
+			if(ticMinor != null) ticMinor.Dispose();
+			if(centerMarker != null) centerMarker.Dispose();
+			if(scaleFontBrush != null) scaleFontBrush.Dispose();
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
@@ -534,13 +533,10 @@ namespace ValueSlider
 		{
 			if (e.Button == MouseButtons.Right)
 			{
-				const int x1 = 2;
-				int x = this.exponentMenu.Height / x1;
-				const int y2 = 2;
-				int y;
-				y = this.exponentMenu.Width / y2;
+				int halfHeight = this.exponentMenu.Height / 2;
+				int halfWidth = this.exponentMenu.Width / 2;
 				// Opens the menu centred on the click point.
-				this.exponentMenu.Show(this, e.X - y, e.Y - x);
+				this.exponentMenu.Show(this, e.X - halfWidth, e.Y - halfHeight);
 			}
 			else
 			if (e.Button == MouseButtons.Left)
@@ -616,7 +612,7 @@ namespace ValueSlider
 				// lastMousePos moves only when at least one full tick is crossed, so slow drags
 				// accumulate. The remainder beyond whole steps is dropped: an offset of 7 at 3
 				// pixels per unit gives 2 steps.
-				short offsetX = (short)((short)e.X - this.lastMousePos);
+				short offsetX = (short)(e.X - this.lastMousePos);
 				if (Math.Abs(offsetX) >= this.pixelsPerUnit)
 				{
 					this.lastMousePos = (short)e.X;
@@ -635,18 +631,17 @@ namespace ValueSlider
 				// follow from ValueChanged.
 				int center = this.exponentMenu.Items.Count / 2;
 				int itemPos = this.exponentMenu.Items.IndexOf(tsi);
-				decimal min = itemPos - center;
-				this.upDown.Value -= min;
+				decimal offset = itemPos - center;
+				this.upDown.Value -= offset;
 			}
 		}
 
 		void ExponentMenu_UpDownChanged(object sender, EventArgs e)
 		{
-			NumericUpDown u = this.upDown;
-			decimal choice = u.Value;
+			decimal choice = this.upDown.Value;
 			if ((int)choice != this.scaleExponent)
 			{
-				this.ScaleExponent = (short)choice;
+				this.ScaleExponent = (int)choice;
 			}
 			UpdateContextMenu();
 			this.exponentMenu.Invalidate();
@@ -654,12 +649,9 @@ namespace ValueSlider
 
 		public void ShowContextMenu(Control sender, MouseEventArgs e)
 		{
-			const int x1 = 2;
-			int x = this.exponentMenu.Height / x1;
-			const int y2 = 2;
-			int y;
-			y = this.exponentMenu.Width / y2;
-			this.exponentMenu.Show(sender, e.X - y, e.Y - x);
+			int halfHeight = this.exponentMenu.Height / 2;
+			int halfWidth = this.exponentMenu.Width / 2;
+			this.exponentMenu.Show(sender, e.X - halfWidth, e.Y - halfHeight);
 		}
 
 		void DrawString(Graphics g, Brush brush, int pos, ushort x, ushort y)
@@ -678,7 +670,7 @@ namespace ValueSlider
 			}
 			SizeF szScalePos = g.MeasureString(number, this.scaleFont);
 			float postScaleSpacingX = szScalePos.Width;
-			g.DrawString(number, this.scaleFont, brush, (uint)x - postScaleSpacingX * 0.5f, y);
+			g.DrawString(number, this.scaleFont, brush, x - postScaleSpacingX * 0.5f, y);
 		}
 
 		System.ComponentModel.Container components = null;

@@ -1,18 +1,9 @@
-#pragma warning disable 28251
-
-#pragma warning disable 108
-
-#pragma warning disable 114
-
-#pragma warning disable 1591
-
 namespace ValueSlider
 {
   using System;
   using System.ComponentModel;
   using System.Drawing;
   using System.Runtime.CompilerServices;
-  using System.Runtime.InteropServices;
   using System.Windows.Forms;
 
   public class ValueSliderControl : UserControl
@@ -43,7 +34,7 @@ namespace ValueSlider
 
     public ValueSliderControl()
     {
-      var flag = false;
+      var constructed = false;
       try
       {
         this.InitializeComponent();
@@ -56,21 +47,20 @@ namespace ValueSlider
         this.Value = 0.5f;
         this.Label = "SliderValue: ";
         this.ToolTip = "Move the trackbar to change the associated value";
-        flag = true;
+        constructed = true;
       }
       finally
       {
-        if (!flag)
+        if (!constructed)
           base.Dispose(true);
       }
     }
 
     private void DisposeComponents()
     {
-      var disposable = this.components;
-      if (disposable == null)
+      if (this.components == null)
         return;
-      disposable.Dispose();
+      this.components.Dispose();
     }
 
     [Category("Appearance")]
@@ -84,10 +74,10 @@ namespace ValueSlider
       // the new range.
       set
       {
-        if ((double) value <= (double) this.mini)
-          throw new Exception(string.Format("{0}: Maximum (={1}) must be greater than Minimum (={2})!", (object) this.ParameterString, (object) value, (object) this.mini));
+        if (value <= this.mini)
+          throw new Exception(string.Format("{0}: Maximum (={1}) must be greater than Minimum (={2})!", this.ParameterString, value, this.mini));
         this.maxi = value;
-        if ((double) this.myValue > (double) value)
+        if (this.myValue > value)
           this.Value = value;
         else
           this.Value = this.myValue;
@@ -105,10 +95,10 @@ namespace ValueSlider
       {
         // Needs a Maximum already in place above the new value, so widening the range downward
         // past Maximum calls for SetMinMax.
-        if ((double) value >= (double) this.maxi)
-          throw new Exception(string.Format("{0}: Minimum (={1}) must be smaller than Maximum (={2})!", (object) this.ParameterString, (object) value, (object) this.maxi));
+        if (value >= this.maxi)
+          throw new Exception(string.Format("{0}: Minimum (={1}) must be smaller than Maximum (={2})!", this.ParameterString, value, this.maxi));
         this.mini = value;
-        if ((double) this.myValue < (double) value)
+        if (this.myValue < value)
           this.Value = value;
         else
           this.Value = this.myValue;
@@ -131,7 +121,7 @@ namespace ValueSlider
         // Track positions run from 0 to Steps, so Steps + 1 positions in all.
         this.trackBar1.Maximum = value;
         // The value is put back on the new scale, once the constructor has set a range.
-        if ((double) this.maxi > (double) this.mini)
+        if (this.maxi > this.mini)
           this.Value = this.myValue;
       }
     }
@@ -142,13 +132,13 @@ namespace ValueSlider
     /// </summary>
     public void SetMinMax(float _mini, float _maxi)
     {
-      if ((double) _mini >= (double) _maxi)
-        throw new Exception(string.Format("ValueSliderControl::SetMinMax({0}): Minimum (={1}) must be smaller than Maximum (={2})!", (object) this.ParameterString, (object) _mini, (object) _maxi));
+      if (_mini >= _maxi)
+        throw new Exception(string.Format("ValueSliderControl::SetMinMax({0}): Minimum (={1}) must be smaller than Maximum (={2})!", this.ParameterString, _mini, _maxi));
       this.mini = _mini;
       this.maxi = _maxi;
-      if ((double) this.myValue < (double) _mini)
+      if (this.myValue < _mini)
         this.Value = _mini;
-      else if ((double) this.myValue > (double) _maxi)
+      else if (this.myValue > _maxi)
         this.Value = _maxi;
       else
         this.Value = this.myValue;
@@ -224,9 +214,9 @@ namespace ValueSlider
     private void trackBar1_ValueChanged(object sender, EventArgs e)
     {
       // Maps track position to the float range, e.g. position 25 of 100 steps over 0..2 gives 0.5.
-      var num = (float) ((float) ((double) trackBar1.Value / (double) steps) * ((double) maxi - (double) mini) + (double) mini);
-      myValue = num;
-      label1.Text = lblStr + (object) num;
+      var value = (float) ((float) ((double) trackBar1.Value / steps) * ((double) maxi - mini) + mini);
+      myValue = value;
+      label1.Text = lblStr + value;
       OnPropertyChanged();
     }
 
@@ -239,14 +229,14 @@ namespace ValueSlider
       set
       {
         // Out-of-range values are clamped to the bounds instead of rejected.
-        if ((double) value > (double) this.maxi)
+        if (value > this.maxi)
           value = this.maxi;
-        if ((double) value < (double) this.mini)
+        if (value < this.mini)
           value = this.mini;
         this.myValue = value;
         // Inverse of the mapping in the ValueChanged handler, truncated toward zero, so a value
         // between steps reads back as the lower step after the next move.
-        this.trackBar1.Value = (int) (((double) value - (double) this.mini) * (float) this.steps / ((double) this.maxi - (double) this.mini));
+        this.trackBar1.Value = (int) (((double) value - this.mini) * this.steps / ((double) this.maxi - this.mini));
       }
       get => this.myValue;
     }
@@ -263,17 +253,17 @@ namespace ValueSlider
     }
 
     [SpecialName]
-    protected void raise_MyPropertyChanged(object value0, MyPropertyChangedEventArgs value1)
+    protected void raise_MyPropertyChanged(object sender, MyPropertyChangedEventArgs e)
     {
       var eventHandler = this.propertyChangedHandler;
       if (eventHandler == null)
         return;
-      eventHandler(value0, value1);
+      eventHandler(sender, e);
     }
 
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool e)
+    protected override void Dispose(bool disposing)
     {
-      if (!e)
+      if (!disposing)
       {
         base.Dispose(false);
       }
