@@ -5,10 +5,10 @@
 # (stubs/bin/registry) whose key points at that folder. Builds first when nothing is built.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
-program="$root/002_ToonFXGUI/bin/Debug/net48/ToonFXGUI.exe"
+program="$root/ToonFXGUI/bin/Debug/net48/ToonFXGUI.exe"
 processor="$root/stubs/compile_window/bin/Debug/net48/compile_window.exe"
 if [ ! -f "$program" ] || [ ! -f "$processor" ]; then
-  dotnet build "$root/002_ToonFXGUI/ToonFXGUI.csproj"
+  dotnet build "$root/ToonFXGUI/ToonFXGUI.csproj"
   dotnet build "$root/stubs/compile_window/compile_window.csproj"
 fi
 

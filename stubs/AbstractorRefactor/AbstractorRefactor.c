@@ -4,7 +4,7 @@
  * it holds only the functions the program calls, and computes a plain cartoon look from the
  * loaded picture and the parameters it is given (bilateral smoothing, difference-of-Gaussians
  * edges, luminance bands). Image files are decoded by stb_image (Debian's libstb-dev).
- * Built by 002_ToonFXGUI/ToonFXGUI.csproj into libAbstractorRefactor.so beside the program.
+ * Built by ToonFXGUI/ToonFXGUI.csproj into libAbstractorRefactor.so beside the program.
  */
 #include <math.h>
 #include <stdio.h>
